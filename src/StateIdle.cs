@@ -73,6 +73,7 @@ public class StateIdle : BasicState
                 rightSlapClicked = false;
                 return 15;
             }
+            itchClicked = leftSlapClicked = rightSlapClicked = false;
         }
         return id;
     }
