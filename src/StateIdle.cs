@@ -13,7 +13,7 @@ public class StateIdle : BasicState
 
     public StateIdle(Zombie target, int id) : base(target, id)
     {
-        beforeAction = UnityEngine.Random.Range(7f, 14f);
+        beforeAction = UnityEngine.Random.Range(TIME_BEFORE_ACTION, 14f);
         MusicController.Instance.StopPlaying();
         f = UnityEngine.Random.Range(1f, 50f);
         if (f > 40)
