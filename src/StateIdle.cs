@@ -5,7 +5,7 @@ public class StateIdle : BasicState
 {
     const float TIME_BEFORE_ACTION = 7f;
     private float beforeAction;
-    private float f;
+    private float musicRoll;
     private Vector3 OldMouse;
     private bool itchClicked;
     private bool leftSlapClicked;
@@ -15,10 +15,10 @@ public class StateIdle : BasicState
     {
         beforeAction = UnityEngine.Random.Range(TIME_BEFORE_ACTION, 14f);
         MusicController.Instance.StopPlaying();
-        f = UnityEngine.Random.Range(1f, 50f);
-        if (f > 40)
+        musicRoll = UnityEngine.Random.Range(1f, 50f);
+        if (musicRoll > 40)
         {
-            Debug.Log("FON!"+f);
+            Debug.Log("FON!"+musicRoll);
             MusicController.Instance.PlayEffectByNameLooped("fon21");
         }
     }
