@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class StateGangnam : BasicState
 {
-    private bool flag;
+    private bool leaving;
 
     public StateGangnam(Zombie target, int id) : base(target, id)
     {
@@ -15,7 +15,7 @@ public class StateGangnam : BasicState
              if (target.currentBaseState.IsName("gangnam_out"))
              {
                  target.time += Time.deltaTime;
-                 flag = true;
+                 leaving = true;
              }
             
             if (Input.GetMouseButtonDown(0))

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class StateListening : BasicState
 {
-    private bool flag;
+    private bool leaving;
     private float time;
     
     public StateListening(Zombie target, int id) : base(target, id)
@@ -16,10 +16,10 @@ public class StateListening : BasicState
         if (target.currentBaseState.IsName("listen_out"))
         {
             target.time += Time.deltaTime;
-            flag = true;
+            leaving = true;
         }
 
-        if (flag && (target.time >= target.currentBaseState.length))
+        if (leaving && (target.time >= target.currentBaseState.length))
         {
             Debug.Log("!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!");
             return 0;
